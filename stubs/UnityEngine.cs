@@ -35,7 +35,9 @@ namespace UnityEngine
 		{
 			frames++;
 			for (; started < all.Count; started++)
+			{
 				all[started].GetType().GetMethod("Start", BindingFlags.NonPublic | BindingFlags.Instance)?.Invoke(all[started], null);
+			}
 			running.RemoveAll(routine => !routine.MoveNext());
 			return running.Count > 0;
 		}
